@@ -23,7 +23,7 @@ public partial class SelfCenter : System.Web.UI.Page
     protected void btnChangePwd_Click(object sender, EventArgs e)
     {
         //检查输入的原密码是否正确
-        if (((FormsAuthentication.HashPasswordForStoringInConfigFile(txtOldPwd.Text, "MD5").ToLower()).Equals(password)))
+        if (FormsAuthentication.HashPasswordForStoringInConfigFile(txtOldPwd.Text, "MD5").ToLower().Equals(password))
         {
             //检查两次输入的新密码是否一致
             DataSetTableAdapters.AdminTableAdapter adminAD = new DataSetTableAdapters.AdminTableAdapter();
